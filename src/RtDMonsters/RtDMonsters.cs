@@ -17,7 +17,7 @@ namespace RtDMonsters
 {
     [BepInPlugin(PluginGUID, PluginName, PluginVersion)]
     [NetworkCompatibility(CompatibilityLevel.EveryoneMustHaveMod, VersionStrictness.Minor)]
-    [BepInDependency(Jotunn.Info.ModGuid, BepInDependency.DependencyFlags.HardDependency)]
+    [BepInDependency(Jotunn.Main.ModGuid, BepInDependency.DependencyFlags.HardDependency)]
     public class RtDMonsters : BaseUnityPlugin
     {
         public const string PluginGUID = "Dorlelor.RtDMonsters";

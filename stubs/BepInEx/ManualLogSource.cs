@@ -1,0 +1,22 @@
+// Stand-in for BepInEx's log source: writes "[Level:Source] text" to standard output.
+using System;
+
+namespace BepInEx.Logging
+{
+    public class ManualLogSource
+    {
+        public ManualLogSource(string sourceName)
+        {
+            SourceName = sourceName;
+        }
+
+        public string SourceName { get; }
+
+        public void LogInfo(object data) => Log("Info", data);
+        public void LogMessage(object data) => Log("Message", data);
+        public void LogWarning(object data) => Log("Warning", data);
+        public void LogError(object data) => Log("Error", data);
+
+        private void Log(string level, object data) => Console.WriteLine($"[{level}:{SourceName}] {data}");
+    }
+}
