@@ -13,12 +13,10 @@ namespace Jotunn.Entities
         public CustomCreature(GameObject creaturePrefab, bool fixReference, CreatureConfig creatureConfig)
         {
             Prefab = creaturePrefab;
-            FixReference = fixReference;
             Config = creatureConfig;
         }
 
         public GameObject Prefab { get; }
-        public bool FixReference { get; }
         public CreatureConfig Config { get; }
         public string Name => Prefab.name;
     }
@@ -28,12 +26,10 @@ namespace Jotunn.Entities
         public CustomLocation(GameObject exteriorPrefab, bool fixReference, LocationConfig locationConfig)
         {
             Prefab = exteriorPrefab;
-            FixReference = fixReference;
             Config = locationConfig;
         }
 
         public GameObject Prefab { get; }
-        public bool FixReference { get; }
         public LocationConfig Config { get; }
         public string Name => Prefab.name;
     }
@@ -43,11 +39,9 @@ namespace Jotunn.Entities
         public CustomItem(GameObject itemPrefab, bool fixReference)
         {
             Prefab = itemPrefab;
-            FixReference = fixReference;
         }
 
         public GameObject Prefab { get; }
-        public bool FixReference { get; }
         public string Name => Prefab.name;
     }
 
@@ -68,12 +62,10 @@ namespace Jotunn.Entities
         {
             Name = assetName;
             Prefab = AssetUtils.LoadPrefab(assetBundle, assetName);
-            FixReference = fixReference;
         }
 
         public string Name { get; }
         public GameObject Prefab { get; }
-        public bool FixReference { get; }
     }
 
     public class CustomPiece
@@ -82,13 +74,11 @@ namespace Jotunn.Entities
         {
             Name = assetName;
             Prefab = AssetUtils.LoadPrefab(assetBundle, assetName);
-            FixReference = fixReference;
             Config = pieceConfig;
         }
 
         public string Name { get; }
         public GameObject Prefab { get; }
-        public bool FixReference { get; }
         public PieceConfig Config { get; }
     }
 

@@ -24,7 +24,6 @@ namespace UnityEngine
         public MonoBehaviour AddComponent(Type componentType)
         {
             var component = (MonoBehaviour)Activator.CreateInstance(componentType);
-            component.name = name;
             componentType.GetMethod("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 ?.Invoke(component, null);
             return component;
