@@ -21,25 +21,25 @@ namespace BepInEx.Bootstrap
         {
             Paths.ConfigPath = Path.Combine(gameFolder, "BepInEx", "config");
             Plugins.Clear();
-            var plugins = pluginTypes.Where(type => type.GetCustomAttribute<BepInPlugin>() != null)
-                .OrderBy(type => type.GetCustomAttribute<BepInPlugin>().GUID, StringComparer.Ordinal)
-                .ThenByDescending(type => type.GetCustomAttribute<BepInPlugin>().Version)
+            var plugins = pluginTypes.Select(type => (Type: type, Info: type.GetCustomAttribute<BepInPlugin>()))
+                .Where(plugin => plugin.Info != null)
+                .OrderBy(plugin => plugin.Info.GUID, StringComparer.Ordinal)
+                .ThenByDescending(plugin => plugin.Info.Version)
                 .ToList();
-            var ordered = new List<Type>();
+            var ordered = new List<(Type Type, BepInPlugin Info)>();
             var visited = new HashSet<Type>();
-            void Visit(Type type)
+            void Visit((Type Type, BepInPlugin Info) plugin)
             {
-                if (!visited.Add(type))
+                if (!visited.Add(plugin.Type))
                     return;
-                foreach (var dependency in type.GetCustomAttributes<BepInDependency>())
-                    plugins.Where(p => p.GetCustomAttribute<BepInPlugin>().GUID == dependency.DependencyGUID).ToList().ForEach(Visit);
-                ordered.Add(type);
+                foreach (var dependency in plugin.Type.GetCustomAttributes<BepInDependency>())
+                    plugins.Where(p => p.Info.GUID == dependency.DependencyGUID).ToList().ForEach(Visit);
+                ordered.Add(plugin);
             }
             plugins.ForEach(Visit);
 
-            foreach (var type in ordered)
+            foreach (var (type, info) in ordered)
             {
-                var info = type.GetCustomAttribute<BepInPlugin>();
                 Log.LogInfo($"Loading [{info.Name} {info.Version}]");
                 Plugins.Add((BaseUnityPlugin)new GameObject(info.Name).AddComponent(type));
             }
