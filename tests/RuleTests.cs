@@ -67,6 +67,20 @@ namespace RtD.Tests
         }
 
         [Fact]
+        public void AValueThatIsNotABooleanKeepsTheDefaultAndTheStartGoesOn()
+        {
+            using var game = new Game();
+            Directory.CreateDirectory(Path.GetDirectoryName(game.ConfigPath));
+            File.WriteAllText(game.ConfigPath, "[Elves]\nEnable = flase\n");
+
+            var log = game.Start(typeof(MonstersPlugin), typeof(Monsters));
+
+            Assert.Contains("[Warning:BepInEx] Setting [Elves] Enable: the value \"flase\" is ignored and the default true kept", log);
+            Assert.Contains(Creatures(), c => c.StartsWith("Elf"));
+            Assert.NotNull(PieceManager.Instance.Pieces.Get("ArtisanForge_RtD"));
+        }
+
+        [Fact]
         public void AnEditedValueIsReadAtTheNextStartAndTheOtherPluginsEntriesStay()
         {
             using var game = Game.Started(typeof(MonstersPlugin), typeof(Monsters));

@@ -1,5 +1,6 @@
 // Stand-in for BepInEx's configuration: a .cfg file of [Section] blocks holding "Key = value" lines.
-// Bind takes the file's value where there is one, else the default; Save writes every bound entry with
+// Bind takes the file's value where there is one and it reads as the entry's type, else the default
+// (with a warning for a value that doesn't read); Save writes every bound entry with
 // its description and default as comments, and keeps the entries read from the file that nothing
 // bound, with their comments (another plugin with the same GUID shares the file).
 using System;
@@ -8,6 +9,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using BepInEx.Logging;
 
 namespace BepInEx.Configuration
 {
@@ -68,6 +70,7 @@ namespace BepInEx.Configuration
 
     public class ConfigFile
     {
+        private static readonly ManualLogSource Log = new ManualLogSource("BepInEx");
         private readonly string path;
         private readonly List<ConfigEntryBase> entries = new List<ConfigEntryBase>();
         private readonly Dictionary<(string Section, string Key), (List<string> Comments, string Value)> unbound =
@@ -104,7 +107,14 @@ namespace BepInEx.Configuration
             var value = defaultValue;
             if (unbound.TryGetValue((section, key), out var read))
             {
-                value = (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(read.Value);
+                try
+                {
+                    value = (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(read.Value);
+                }
+                catch (Exception e)
+                {
+                    Log.LogWarning($"Setting [{section}] {key}: the value \"{read.Value}\" is ignored and the default {Format(defaultValue)} kept: {e.Message}");
+                }
                 unbound.Remove((section, key));
             }
             var entry = new ConfigEntry<T>(this, section, key, defaultValue, configDescription);
