@@ -27,13 +27,15 @@ namespace RtD.Tests
         public string Start(params Type[] plugins) =>
             Logged(() => Chainloader.Start(Folder, new[] { typeof(Jotunn.Main) }.Concat(plugins)));
 
-        /// <summary>Writes a switch into the .cfg as a user would, before the next start.</summary>
-        public void SetSwitch(string section, bool enable)
+        public void SetSwitch(string section, bool enable) => SetSwitch(section, enable ? "true" : "false");
+
+        /// <summary>Writes a switch's value into the .cfg as a user would, before the next start.</summary>
+        public void SetSwitch(string section, string value)
         {
             var text = File.Exists(ConfigPath) ? File.ReadAllText(ConfigPath) : "";
             var block = new Regex($@"(\[{Regex.Escape(section)}\][^\[]*?Enable = )\w+");
-            text = block.IsMatch(text) ? block.Replace(text, "${1}" + (enable ? "true" : "false"))
-                : text + $"\n[{section}]\nEnable = {(enable ? "true" : "false")}\n";
+            text = block.IsMatch(text) ? block.Replace(text, "${1}" + value)
+                : text + $"\n[{section}]\nEnable = {value}\n";
             Directory.CreateDirectory(Path.GetDirectoryName(ConfigPath));
             File.WriteAllText(ConfigPath, text);
         }

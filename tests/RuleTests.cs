@@ -70,8 +70,7 @@ namespace RtD.Tests
         public void AValueThatIsNotABooleanKeepsTheDefaultAndTheStartGoesOn()
         {
             using var game = new Game();
-            Directory.CreateDirectory(Path.GetDirectoryName(game.ConfigPath));
-            File.WriteAllText(game.ConfigPath, "[Elves]\nEnable = flase\n");
+            game.SetSwitch("Elves", "flase");
 
             var log = game.Start(typeof(MonstersPlugin), typeof(Monsters));
 
