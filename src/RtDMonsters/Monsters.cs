@@ -230,9 +230,9 @@ namespace RtDMonsters
             foreach (var file in jsons)
             {
                 // The language is taken from the asset name by removing the suffix. For example,
-                // "German_RtDMonsters.json" becomes "German". A name without that suffix passes
-                // through whole and is then used as the language name.
-                string name = file.name.Replace("_RtDMonsters.json", "");
+                // "German_RtDMonsters" (from German_RtDMonsters.json) becomes "German". A name without
+                // that suffix passes through whole and is then used as the language name.
+                string name = file.name.Replace("_RtDMonsters", "");
                 Localization.AddJsonFile(name, file.ToString());
             }
 

@@ -1524,10 +1524,10 @@ namespace RtDMonsters
             foreach (TextAsset asset in languages)
             {
                 // Removed the _RtDMonsters portion at the end so that it registers as the correct name.
-                string name = asset.name.Replace("_RtDMonsters.json", "");
-                // The trimmed file name becomes the language name. For example,
-                // "German_RtDMonsters.json" becomes "German". A name without that suffix is passed
-                // through unchanged.
+                string name = asset.name.Replace("_RtDMonsters", "");
+                // The trimmed asset name becomes the language name. For example,
+                // "German_RtDMonsters" (from German_RtDMonsters.json) becomes "German". A name without
+                // that suffix is passed through unchanged.
                 Localization.AddJsonFile(name, asset.ToString());
             }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's AssetBundle and TextAsset. The engine's bundle format can't be had,
-// so a bundle here is a zip with one file per asset, named by the file's whole name: a ".json" file
-// is a TextAsset holding its text, any other file a GameObject of that name.
+// so a bundle here is a zip with one file per asset: a ".json" file is a TextAsset holding its text,
+// named without the extension as the engine names an asset, any other file a GameObject named by the
+// file's whole name.
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -34,7 +35,7 @@ namespace UnityEngine
                     if (entry.Name.EndsWith(".json"))
                     {
                         using (var reader = new StreamReader(entry.Open()))
-                            bundle.assets.Add(new TextAsset(reader.ReadToEnd()) { name = entry.Name });
+                            bundle.assets.Add(new TextAsset(reader.ReadToEnd()) { name = Path.GetFileNameWithoutExtension(entry.Name) });
                     }
                     else
                     {
