@@ -333,8 +333,8 @@ namespace RtDMonsters
                 });
                 ZoneManager.Instance.AddCustomLocation(DrakeNest_1);
 
-                var Fader_Meteor = MyAssets.LoadAsset<GameObject>("Vegvisir_Fader_RtD");
-                CustomLocation Vegvisir_1 = new CustomLocation(Fader_Meteor, true, new LocationConfig
+                var Vegvisir_Fader = MyAssets.LoadAsset<GameObject>("Vegvisir_Fader_RtD");
+                CustomLocation Vegvisir_1 = new CustomLocation(Vegvisir_Fader, true, new LocationConfig
                 {
                     Biome = ZoneManager.AnyBiomeOf(Heightmap.Biome.AshLands),
                     BiomeArea = Heightmap.BiomeArea.Median,
@@ -1114,7 +1114,7 @@ namespace RtDMonsters
             try
             {
                 // 20 seconds on the iron cooking station turns the raw meat into the cooked item.
-                CookingConversionConfig Conv009 = new CookingConversionConfig
+                CookingConversionConfig DragonBoarMeatConversion = new CookingConversionConfig
                 {
                     FromItem = "DragonBoarMeat_RtD",
                     ToItem = "CookedDragonBoarMeat_RtD",
@@ -1122,9 +1122,9 @@ namespace RtDMonsters
                     CookTime = 20f,
                 };
 
-                ItemManager.Instance.AddItemConversion(new CustomItemConversion(Conv009));
+                ItemManager.Instance.AddItemConversion(new CustomItemConversion(DragonBoarMeatConversion));
 
-                CookingConversionConfig Conv006 = new CookingConversionConfig
+                CookingConversionConfig FaeWolfMeatConversion = new CookingConversionConfig
                 {
                     FromItem = "FaeWolfMeat_RtD",
                     ToItem = "CookedFaeWolfMeat_RtD",
@@ -1132,7 +1132,7 @@ namespace RtDMonsters
                     CookTime = 20f,
                 };
 
-                ItemManager.Instance.AddItemConversion(new CustomItemConversion(Conv006));
+                ItemManager.Instance.AddItemConversion(new CustomItemConversion(FaeWolfMeatConversion));
 
                 var BurningGland = MyAssets.LoadAsset<GameObject>("BurningGland_RtD");
                 CustomItem Gland1 = new CustomItem(BurningGland, false);
@@ -1161,9 +1161,9 @@ namespace RtDMonsters
 
                 
 
-                var Hide1 = MyAssets.LoadAsset<GameObject>("DemonHide_RtD");
-                CustomItem Hide_1 = new CustomItem(Hide1, false);
-                ItemManager.Instance.AddItem(Hide_1);
+                var DemonHide = MyAssets.LoadAsset<GameObject>("DemonHide_RtD");
+                CustomItem DemonHide_1 = new CustomItem(DemonHide, false);
+                ItemManager.Instance.AddItem(DemonHide_1);
 
                 var DragonBoarMeat_RtD = MyAssets.LoadAsset<GameObject>("DragonBoarMeat_RtD");
                 CustomItem DragonBoarMeat_1 = new CustomItem(DragonBoarMeat_RtD, false);
@@ -1190,8 +1190,8 @@ namespace RtDMonsters
                 ItemManager.Instance.AddItem(FaeWolfFang_1);
 
                 var FaeWolfMeat_RtD = MyAssets.LoadAsset<GameObject>("FaeWolfMeat_RtD");
-                CustomItem FaeWolfMeat__1 = new CustomItem(FaeWolfMeat_RtD, false);
-                ItemManager.Instance.AddItem(FaeWolfMeat__1);
+                CustomItem FaeWolfMeat_1 = new CustomItem(FaeWolfMeat_RtD, false);
+                ItemManager.Instance.AddItem(FaeWolfMeat_1);
 
                 var FaeWolfPelt_RtD = MyAssets.LoadAsset<GameObject>("FaeWolfPelt_RtD");
                 CustomItem FaeWolfPelt_1 = new CustomItem(FaeWolfPelt_RtD, false);
@@ -1202,8 +1202,8 @@ namespace RtDMonsters
                 ItemManager.Instance.AddItem(FairySilk_1);
 
                 var TrophyDragonKing_RtD = MyAssets.LoadAsset<GameObject>("TrophyDragonKing_RtD");
-                CustomItem TrophyDragonKing__1 = new CustomItem(TrophyDragonKing_RtD, false);
-                ItemManager.Instance.AddItem(TrophyDragonKing__1);
+                CustomItem TrophyDragonKing_1 = new CustomItem(TrophyDragonKing_RtD, false);
+                ItemManager.Instance.AddItem(TrophyDragonKing_1);
 
                 var TrophySpirit_RtD = MyAssets.LoadAsset<GameObject>("TrophySpirit_RtD");
                 CustomItem TrophySpirit_1 = new CustomItem(TrophySpirit_RtD, false);
