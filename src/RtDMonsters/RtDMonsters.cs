@@ -163,7 +163,7 @@ namespace RtDMonsters
             // Load asset bundle from embedded resources
             try
             {
-                MyAssets = AssetUtils.LoadAssetBundleFromResources("monsterproject", System.Reflection.Assembly.GetExecutingAssembly());
+                MyAssets = AssetUtils.LoadAssetBundleFromResources("monsterproject", Assembly.GetExecutingAssembly());
             }
             catch (Exception ex)
             {
@@ -1145,14 +1145,14 @@ namespace RtDMonsters
                 ItemManager.Instance.AddItemConversion(new CustomItemConversion(boarMeatRecipe));
 
                 //Raw FaeWolf meat from DeepNorth Location
-                var newFaeWolfMeatRecipe = new CookingConversionConfig
+                var faeWolfMeatRecipe = new CookingConversionConfig
                 {
                     FromItem = "FaeWolfMeat_RtD",
                     ToItem = "CookedFaeWolfMeat_RtD",
                     Station = CookingStations.IronCookingStation,
                     CookTime = 20
                 };
-                ItemManager.Instance.AddItemConversion(new CustomItemConversion(newFaeWolfMeatRecipe));
+                ItemManager.Instance.AddItemConversion(new CustomItemConversion(faeWolfMeatRecipe));
                
                 // AshLands Items
 
@@ -1171,8 +1171,8 @@ namespace RtDMonsters
                 ItemManager.Instance.AddItem(DragonCoreItem);
 
                 var dragonEgg = MyAssets.LoadAsset<GameObject>("DragonEgg_RtD");
-                var dragonEggdraggable = new CustomItem(dragonEgg, false);
-                ItemManager.Instance.AddItem(dragonEggdraggable);
+                var dragonEggItem = new CustomItem(dragonEgg, false);
+                ItemManager.Instance.AddItem(dragonEggItem);
                 // The egg's pickable is registered as a prefab beside the item it yields. The true
                 // argument resolves its references to game assets.
                 PrefabManager.Instance.AddPrefab(new CustomPrefab(MyAssets, "Pickable_DragonEgg_RtD", true));
@@ -1233,9 +1233,9 @@ namespace RtDMonsters
                 ItemManager.Instance.AddItem(SpiritTrophyItem);
 
                 // The cooked Fae Wolf meat named by the second conversion.
-                var NewFaeWolfMeat = MyAssets.LoadAsset<GameObject>("CookedFaeWolfMeat_RtD");
-                var NewFaeWolfMeatItem = new CustomItem(NewFaeWolfMeat, false);
-                ItemManager.Instance.AddItem(NewFaeWolfMeatItem);
+                var CookedFaeWolfMeat = MyAssets.LoadAsset<GameObject>("CookedFaeWolfMeat_RtD");
+                var CookedFaeWolfMeatItem = new CustomItem(CookedFaeWolfMeat, false);
+                ItemManager.Instance.AddItem(CookedFaeWolfMeatItem);
 
                 var SpiritHeart = MyAssets.LoadAsset<GameObject>("SpiritHeart_RtD");
                 var SpiritHeartItem = new CustomItem(SpiritHeart, false);
