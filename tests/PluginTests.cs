@@ -134,7 +134,7 @@ namespace RtD.Tests
             Assert.Equal("Soul Essence", localization.GetTranslations("English")["BurningGland_RtD"]);
 
             plugin.GetField("MyAssets").SetValue(instance, Bundle(("German_RtDMonsters.json", "{\"Demon_RtD\": \"Dämon\", \"FaeSeed_RtD\": \"Feensamen\"}"), ("Demon_RtD", "")));
-            plugin.GetMethod("JSON1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(instance, null);
+            plugin.GetMethod("AddJsonLocalizations", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(instance, null);
 
             Assert.Equal(new[] { ("Demon_RtD", "Dämon"), ("FaeSeed_RtD", "Feensamen") },
                 localization.GetTranslations("German").Select(t => (t.Key, t.Value)).OrderBy(t => t.Key));

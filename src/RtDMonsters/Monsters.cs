@@ -47,7 +47,7 @@ namespace RtDMonsters
         /// Unity calls Awake once when BepInEx loads the plugin, before any world exists. The order
         /// of the steps is load-bearing. The bundle has to be loaded before anything reads
         /// MyAssets. The configs have to be bound before the enable flags are read at the end.
-        /// Localization has to be set before JSON1 adds files to it.
+        /// Localization has to be set before AddJsonLocalizations adds files to it.
         /// </summary>
         private void Awake()
         {
@@ -69,10 +69,10 @@ namespace RtDMonsters
             // Deleting one of the two calls leaves the text shown to players unchanged.
             AddlocalizationsEnglish();
             AddlocalizationsEnglish();
-            // JSON1 needs the Localization field, which is only assigned inside
+            // AddJsonLocalizations needs the Localization field, which is only assigned inside
             // AddlocalizationsEnglish. If it runs before that, the field is null and the call
             // throws.
-            JSON1();
+            AddJsonLocalizations();
             
 
             // The flags are read once, right here at startup. A later change from the server's
@@ -138,8 +138,8 @@ namespace RtDMonsters
         private void AddlocalizationsEnglish()
         {
 
-            // Stores the localization object in a field so that JSON1 can add its translation
-            // files to the same object.
+            // Stores the localization object in a field so that AddJsonLocalizations can add its
+            // translation files to the same object.
             Localization = LocalizationManager.Instance.GetLocalization();
 
             string language = "English";
@@ -224,7 +224,7 @@ namespace RtDMonsters
         /// not only translation JSON, so any other text asset added to the bundle would also be fed
         /// in as a translation.
         /// </summary>
-        void JSON1()
+        void AddJsonLocalizations()
         {
             var jsons = MyAssets.LoadAllAssets<TextAsset>();
             foreach (var file in jsons)

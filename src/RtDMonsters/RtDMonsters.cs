@@ -63,14 +63,15 @@ namespace RtDMonsters
             // The config entries must exist before the checks below read their Value; calling a
             // site or creature method before this line would hit null entries.
             CreateConfigs();
-            // This assigns the Localization field that JSON1 uses, so it has to run before JSON1.
+            // This assigns the Localization field that AddJsonLocalizations uses, so it has to run
+            // before AddJsonLocalizations.
             AddlocalizationsEnglish();
             // These creatures are registered whatever the settings say, because the altars, nests
             // and shrines that call them are switched separately from the creature groups.
             AddAshLandsMonsters();
             AddDeepNorthCreatures();
             // Runs after the English table so both add into the same CustomLocalization instance.
-            JSON1();
+            AddJsonLocalizations();
 
             // Each switch is read once, here at startup. A later synced change does not add or
             // remove a site or creature that was already registered, or skipped, during Awake.
@@ -1514,7 +1515,7 @@ namespace RtDMonsters
         /// Runs outside any try. A null MyAssets or a malformed JSON file stops Awake here, after
         /// all registrations have already run.
         /// </summary>
-        private void JSON1()
+        private void AddJsonLocalizations()
         {
             // Load All JSON localizations from the asset bundle
             TextAsset[] languages = MyAssets.LoadAllAssets<TextAsset>();
